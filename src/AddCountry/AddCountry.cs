@@ -46,6 +46,13 @@ for (rowIndex = 0; rowIndex <= NAMES_OCEANIA; rowIndex++)
 Close(countryFile);
 }
 
+public static void Main()
+{
+  InitializeRuntime();
+  InitializeFile();
+  WriteCountries();
+}
+
 public static void InitializeRuntime()
 {
   // Инициализация
@@ -74,6 +81,18 @@ public static void InitializeFile()
 
 public class RecordAttribute : System.Attribute
 {
+}
+
+public struct tDataInput
+{
+public string country;
+public string city;
+
+public void init()
+{
+  country = "";
+  city = "";
+}
 }
 
 }
