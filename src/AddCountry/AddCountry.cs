@@ -60,8 +60,8 @@ public static void InitializeRuntime()
   {
     isInitialized = true;
     IsConsoleApplication = true;
-    PABCSystem.PABCSystem.__CONFIG__.Add("locale", "ru");
-    PABCSystem.PABCSystem.__CONFIG__.Add("full_locale", "ru-RU");
+    __CONFIG__.Add("locale", "ru");
+    __CONFIG__.Add("full_locale", "ru-RU");
     // This guarded block runs only once, so the config keys are added only once.
     PABCSystem_implementation______.PABCSystem_implementation______.init();
     PABCExtensions_implementation______.PABCExtensions_implementation______.init();
